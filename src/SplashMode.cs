@@ -1,0 +1,13 @@
+namespace JcControl {
+    
+    
+    /// <summary>
+    /// Whether the splash form is shown at startup or as an About box.
+    /// </summary>
+    public enum SplashMode {
+        
+        Splash,
+        
+        About,
+    }
+}
