@@ -22,8 +22,8 @@ namespace JcControl {
         }
         
         /// <summary>
-        /// The listView is needed by Compare to read column tags; the parameterless constructor
-        /// leaves it null, so Compare throws unless column is -1 or an item is null.
+        /// The listView is read by Compare for column tags; the parameterless constructor
+        /// leaves it null, and Compare then reads them from the items' own list view.
         /// </summary>
         public ListViewItemComparer(int column, SortOrder order, ListView listView) {
             this._column = column;
@@ -58,7 +58,7 @@ namespace JcControl {
             }
             ListViewItem lviX = ((ListViewItem)(x));
             ListViewItem lviY = ((ListViewItem)(y));
-            string fieldNameOrPropName = (this._listView.Columns[this._column].Tag as string);
+            string fieldNameOrPropName = ((this._listView ?? lviX.ListView).Columns[this._column].Tag as string);
             // Reflection is tried only when both Tags share one exact runtime type and the column
             // Tag names a member; otherwise text comparison is used.
             if ((((lviX.Tag != null) 

@@ -46,6 +46,11 @@ namespace JcControl.Tests {
         [Fact]
         public void SortsByThePropertyTheColumnTagNames() {
             AssertSorts(MakeListView(new Row { Number = 10 }, new Row { Number = 2 }), 0, "b", "a");
+            // The parameterless comparer sorts column 0 ascending, through the items' list view.
+            ListView listView = MakeListView(new Row { Number = 10 }, new Row { Number = 2 });
+            listView.ListViewItemSorter = new ListViewItemComparer();
+            listView.Sort();
+            Assert.Equal(new[] { "b", "a" }, listView.Items.Cast<ListViewItem>().Select(item => item.Text));
         }
         
         [Fact]
