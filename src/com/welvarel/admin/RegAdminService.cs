@@ -24,7 +24,7 @@ namespace JcControl.com.welvarel.admin {
         public object Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
+                return this.results[0];
             }
         }
     }

@@ -24,7 +24,7 @@ namespace JcControl.com.welvarel.reg {
         public object Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((object)(this.results[0]));
+                return this.results[0];
             }
         }
     }
